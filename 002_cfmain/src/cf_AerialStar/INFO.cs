@@ -340,4 +340,62 @@ namespace cf_AerialStar
 			btDeviceID = null;
 		}
 	}
+
+	/// <summary>
+	/// クラス名	：STAR_STATUS
+	/// 機能概要	：Wifiオブジェクトのステータス（WIFI_INFO.status）
+	/// </summary>
+	public class STAR_STATUS
+	{
+		public const Int32 CREATE   = 0;
+		public const Int32 UNCREATE = 1;
+		public const Int32 NORMAL   = 2;
+		public const Int32 MOVE     = 3;
+		public const Int32 CHANGE   = 4;
+		public const Int32 UNREMOVE = 5;
+		public const Int32 REMOVE   = 6;
+	}
+
+	/// <summary>
+	/// クラス名	：BT_STAT
+	/// 機能概要	：Btオブジェクトのステータス（BT_INFO.status）
+	/// </summary>
+	public class BT_STAT
+	{
+		public const Int32 NORMAL_CREATE = 0;
+		public const Int32 NORMAL_STAY   = 1;
+		public const Int32 NORMAL_REMOVE = 2;
+		public const Int32 NORMAL_INVIS  = 3;
+		public const Int32 ROTATE_ANGLE  = 4;
+		public const Int32 ROTATE_STOP   = 5;
+		public const Int32 LARGE_REMOVE  = 6;
+	}
+
+	/// <summary>
+	/// 列挙名	：ndsBtIcon
+	/// 機能概要	：Btデバイスのアイコン（CFWRP_BT_RemoteDeviceList.dwICON）
+	/// </summary>
+	public enum ndsBtIcon
+	{
+		B_MOUSE,
+		B_MOBILE,
+		B_WAP,
+		B_PC,
+		B_PDA,
+		B_PRINT,
+		B_PHONE,
+		B_CAMERA,
+		B_BIP,
+		B_VIDEO,
+		B_BEAM,
+		B_SCAN,
+		B_HID,
+		B_AUDIO,
+		B_HDD,
+		B_AV,
+		B_HID_JOYSTICK,
+		B_HID_GAMEPAD,
+		B_HEADFONE,
+		B_HID_KEYBOARD
+	}
 }

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Collections;
 
 using cf_AerialStar;
+using BT_CS;
 
 namespace cf_BTStar {
 	/// <summary>

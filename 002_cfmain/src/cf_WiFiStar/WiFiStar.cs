@@ -6,6 +6,7 @@ namespace cf_WiFiStar
     using System.Collections;
     using System.Runtime.InteropServices;
     using cf_AerialStar;
+    using WI_CS;
 
     /// <summary>
     /// Each marker is kept in one of these collections at a time: create_array while flying in,

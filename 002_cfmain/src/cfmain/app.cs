@@ -7,6 +7,24 @@ using System.Runtime.InteropServices;
  **/
 namespace cfmain
 {
+    /// <summary>デバッグ表示レベル</summary>
+    public enum ndsDBG
+    {
+        ///<summary>致命的エラー</summary>
+        fatal
+    }
+    /// <summary>起動ダイアログ種別（OpenCommandの値）</summary>
+    public enum ndsDialogType
+    {
+        ///<summary>プロファイル作成（/profile）</summary>
+        ProfileCreate,
+        ///<summary>ドクター起動（/doctor）</summary>
+        DrStart,
+        ///<summary>接続先選択（/radar）</summary>
+        WZSelect,
+        ///<summary>WPS設定（/wps）</summary>
+        WifiConfigured
+    }
     /// <summary>ネットワーク情報構造体</summary>
     public struct STATUS_INFO : IComparable
     {
