@@ -159,6 +159,8 @@ namespace cf_WiFiStar
             // If a string fails to load, that menu entry keeps an empty header.
             if(CFWRP_NdsLoadString(name))
                 conn.Header = name.stBuff;
+            // stBuff now holds the first text only, so the second string gets a fresh Size buffer.
+            name = new CFWRP_NLS();
             name.stID = "IDS_TRAY_QC_DISCONNECT";
             if(CFWRP_NdsLoadString(name))
                 disc.Header = name.stBuff;
