@@ -165,6 +165,9 @@ namespace cf_WiFiStar
             if(CFWRP_NdsLoadString(name))
                 disc.Header = name.stBuff;
 
+            // 接続/切断はそのネットワークに対して行い、結果は次の検索の dwCON で星に反映される
+            conn.Click += delegate { CFWRP_WI_Connect(item.info); };
+            disc.Click += delegate { CFWRP_WI_Disconnect(item.info); };
             menu.Items.Add(conn);
             menu.Items.Add(disc);
             item.obj.ContextMenu = menu;
@@ -208,6 +211,10 @@ namespace cf_WiFiStar
         /// </summary>
         [DllImport("CFWRP_CS.dll")]
         private static extern bool CFWRP_NdsLoadString([In, Out] CFWRP_NLS pndsNLS);
+        [DllImport("CFWRPAR_CS.dll")]
+        private static extern int CFWRP_WI_Connect([In] CFWRP_WI_AvailableList pItem);
+        [DllImport("CFWRPAR_CS.dll")]
+        private static extern int CFWRP_WI_Disconnect([In] CFWRP_WI_AvailableList pItem);
         /// <summary>
         /// index must come from getStarIndex for the same level. The rest of the ring is re-spaced
         /// without this marker.
