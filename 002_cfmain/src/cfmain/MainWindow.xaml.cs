@@ -32,6 +32,9 @@ namespace cfmain {
 		// 多重起動禁止用
 		private static System.Threading.Mutex _mutex;
 
+		// レジストリキー（OpenCommand の書き込み先と監視先）
+		public const string REG_KEY = "SOFTWARE\\SOLVIMEX\\ConfigFree\\";
+
 		public WindowRoot() {
 			this.InitializeComponent();
 			this.Loaded += new RoutedEventHandler(WindowRoot_Loaded);
@@ -130,12 +133,12 @@ namespace cfmain {
 					// レジストリ操作用
 					string regKey; // レジストリキー
 					RegistryKey hKeyCU; // ユーザーのレジストリキー
-					regKey = "SOFTWARE\\SOLVIMEX\\ConfigFree\\";
+					regKey = REG_KEY;
 					// レジストリアクセス
 					hKeyCU = Registry.CurrentUser.CreateSubKey(regKey);
 
-					// The running copy learns what to open through the OpenCommand value; modes
-					// not listed write nothing.
+					// The running copy learns what to open through the OpenCommand value, which
+					// App.watchOpenCommand reads; modes not listed write nothing.
 					switch (mode) {
 					case "/profile":
 						hKeyCU.SetValue("OpenCommand", (Int32)ndsDialogType.ProfileCreate);
@@ -164,6 +167,9 @@ namespace cfmain {
 					System.Environment.Exit(0);
 				}
 			}
+
+			// 二重起動した側が OpenCommand に書いた画面を開く
+			App.watchOpenCommand();
 
 			// パーツ設定でウィンドウ起動（指定アプリやCPLから）
 			switch (mode) {
