@@ -55,7 +55,9 @@ public class WpsEnablerTests
         string key = Assert.Single(Directory.GetDirectories(registry, "*", SearchOption.AllDirectories),
             d => Directory.GetDirectories(d).Length == 0);
         string values = Path.Combine(key, "values.xml");
-        return File.Exists(values) ? XElement.Load(values) : new XElement("values");
+        XElement result = File.Exists(values) ? XElement.Load(values) : new XElement("values");
+        Directory.Delete(home, true);
+        return result;
     }
 
 #if DEBUG
