@@ -44,7 +44,7 @@ static const struct {
 	const char *text;
 } strings[] = {
 	{ "IDS_WARNING_ADMIN", "A guest user can't use this program. Sign in with a user account." },
-	{ "IDS_WARNING_FUS", "This program is in use in another user's session. " },
+	{ "IDS_WARNING_FUS", "This program is already in use by another signed-in user. " },
 	{ "IDS_CONNECT", "Connect" },
 	{ "IDS_TRAY_QC_DISCONNECT", "Disconnect" },
 };
