@@ -152,10 +152,8 @@ namespace cf_WiFiZero {
 			foreach (WIFI_INFO star in wifiStar.updateNormalStar()) {
 				placeObj(star.obj, star.pos);
 			}
+			// BTStar.updateMovingStar runs its updateNormalStar itself, so one call moves BT stars.
 			foreach (BT_INFO star in btStar.updateMovingStar()) {
-				placeObj(star.obj, star.pos);
-			}
-			foreach (BT_INFO star in btStar.updateNormalStar()) {
 				placeObj(star.obj, star.pos);
 			}
 
