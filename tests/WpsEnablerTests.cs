@@ -18,6 +18,7 @@ public class WpsEnablerTests
     [InlineData(0, "PCI_ID=8086:4229")]
     [InlineData(0, "PCI_ID=10EC:8176")]
     [InlineData(1, "PCI_ID=8086:4229", "PCI_ID=168C:0030")]
+    [InlineData(0, "PCI_ID=8086:4229", "wired:PCI_ID=168C:0030")]
     public void WritesEnableWpsForTheAdaptersVendor(int expected, params string[] adapters)
     {
         XElement value = Run(adapters).Elements("value").Single(v => (string)v.Attribute("name") == "EnableWPS");

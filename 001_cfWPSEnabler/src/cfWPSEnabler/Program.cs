@@ -40,16 +40,14 @@ namespace cfWPSEnabler
                     ManagementObjectCollection collection = searcher.Get();
                     foreach (NetworkInterface n in interfaces)
                     {
-                        // The table is filled only when at least one interface reports 802.11.
-                        // Each such interface rescans the same collection and rewrites identical
-                        // keys, so the contents do not depend on how many wireless interfaces
-                        // exist.
+                        // Only the adapters of the interfaces that report 802.11 fill the table:
+                        // each such interface takes the rows whose Description is its own.
                         if (n.NetworkInterfaceType == NetworkInterfaceType.Wireless80211)
                         {
                             foreach (ManagementObject share in collection)
                             {
                                 {
-                                    if (share.GetPropertyValue("PNPDeviceID") != null)
+                                    if (share.GetPropertyValue("PNPDeviceID") != null && n.Description.Equals(share.GetPropertyValue("Description")))
                                     {
                                         // Characters 4 to 11 of the ID become the value:
                                         // "PCI\VEN_168C&DEV_..." gives "VEN_168C", and
