@@ -21,8 +21,9 @@ namespace cf_BTStar {
 		public void analyzeDeviceInfo() {
 			// 検索で取得したデバイスの配列
 			ArrayList pDevArray = (ArrayList)AerialStar.pBtRemoteDeviceItem_array.Clone();
-			// Devices are matched to stars by stCOMM1 only. The device list is copied first, so
-			// both passes below see the same set.
+			// Devices are matched to stars by stCOMM1 only, and never to a leaving star, so a device
+			// that comes back gets a new star while its old one still leaves and is dropped. The
+			// device list is copied first, so both passes below see the same set.
 			CFWRP_BT_RemoteDeviceList pDev = new CFWRP_BT_RemoteDeviceList();
 
 			// Bluetoothコンピュータアイコン表示
@@ -43,7 +44,7 @@ namespace cf_BTStar {
 				pDev = (CFWRP_BT_RemoteDeviceList)(pDevArray[i]);
 				for (j = 0; j < curArray.Count; j++) {
 					cur = (BT_INFO)(curArray[j]);
-					if (pDev.stCOMM1.CompareTo(cur.info.stCOMM1) == 0) {
+					if (pDev.stCOMM1.CompareTo(cur.info.stCOMM1) == 0 && !AerialStar.bt.remove_array.Contains(cur)) {
 						break;
 					}
 				}
@@ -60,7 +61,7 @@ namespace cf_BTStar {
 				cur = (BT_INFO)(curArray[j]);
 				for (i = 0; i < pDevArray.Count; i++) {
 					pDev = (CFWRP_BT_RemoteDeviceList)(pDevArray[i]);
-					if (pDev.stCOMM1.CompareTo(cur.info.stCOMM1) == 0) {
+					if (pDev.stCOMM1.CompareTo(cur.info.stCOMM1) == 0 && !AerialStar.bt.remove_array.Contains(cur)) {
 						break;
 					}
 				}
@@ -216,8 +217,8 @@ namespace cf_BTStar {
 				BT_INFO sdata = (BT_INFO)(AerialStar.bt.remove_array[i]);
 				sdata.angle = sdata.angle % AerialStar.ROTATE_3_CIRCLE_ANGLE;
 				// Leaving stars move 16 outward per update and turn NORMAL_INVIS once outside the
-				// control. They stay in remove_array and in the returned list until
-				// removeAerialStar sees the device still missing.
+				// control. They stay in remove_array and in the returned list until the next
+				// analyzeDeviceInfo drops them.
 				sdata.move_radius += 16;
 				sdata.pos = calcMovingPos(sdata.move_radius, sdata.angle);
 

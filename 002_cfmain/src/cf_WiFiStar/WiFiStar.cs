@@ -18,7 +18,8 @@ namespace cf_WiFiStar
         /// <summary>
         /// Runs three passes in this order: drop duplicate entries, update or create markers, then
         /// fly out markers whose network is gone. The last pass walks the star_array taken at the
-        /// start, so markers created in this call are never removed by it.
+        /// start, so markers created in this call are never removed by it. A marker flying out
+        /// matches no network, so one that comes back gets a new marker while the old one leaves.
         /// </summary>
         public void analyzeDeviceInfo()
         {
@@ -56,7 +57,7 @@ namespace cf_WiFiStar
                 for(j = 0; j < star_array.Count; j++)
                 {
                     WIFI_INFO star = (WIFI_INFO)star_array[j];
-                    if((info.stSSID == star.info.stSSID) && (info.stCOMM1 == star.info.stCOMM1) && (info.dw802_11TYPE == star.info.dw802_11TYPE))
+                    if((info.stSSID == star.info.stSSID) && (info.stCOMM1 == star.info.stCOMM1) && (info.dw802_11TYPE == star.info.dw802_11TYPE) && !AerialStar.wifi.remove_array.Contains(star))
                     {
                         // Only markers resting on a ring are updated. A match in any other state
                         // is left alone, and no new marker is made for it.
@@ -93,7 +94,7 @@ namespace cf_WiFiStar
                 for(j = 0; j < info_array.Count; j++)
                 {
                     info = (CFWRP_WI_AvailableList)info_array[j];
-                    if((info.stSSID == star.info.stSSID) && (info.stCOMM1 == star.info.stCOMM1) && (info.dw802_11TYPE == star.info.dw802_11TYPE))
+                    if((info.stSSID == star.info.stSSID) && (info.stCOMM1 == star.info.stCOMM1) && (info.dw802_11TYPE == star.info.dw802_11TYPE) && !AerialStar.wifi.remove_array.Contains(star))
                     {
                         break;
                     }
