@@ -257,7 +257,7 @@ namespace cf_BTStar {
 				if (sdata.status == BT_STAT.ROTATE_ANGLE) {
 					// count delays a rotation: sortStarArray sets it to 4, so a star waits four
 					// updates before turning. It then turns 4 units per update, and the last
-					// partial step ends the rotation without adding the star to the returned list.
+					// partial step ends the rotation on its target.
 					if (sdata.count == 0) {
 						if (0 < sdata.move_angle) {
 							if (4 < sdata.move_angle) {
@@ -266,8 +266,9 @@ namespace cf_BTStar {
 								sarray.Add(sdata);
 							}
 							else {
-								sdata.angle += sdata.move_angle - 1;
+								sdata.angle += sdata.move_angle;
 								sdata.status = BT_STAT.ROTATE_STOP;
+								sarray.Add(sdata);
 							}
 						}
 						else {
@@ -277,8 +278,9 @@ namespace cf_BTStar {
 								sarray.Add(sdata);
 							}
 							else {
-								sdata.angle += sdata.move_angle + 1;
+								sdata.angle += sdata.move_angle;
 								sdata.status = BT_STAT.ROTATE_STOP;
+								sarray.Add(sdata);
 							}
 							// Backward steps can go below zero, and the wrap must happen before
 							// the table lookup below.

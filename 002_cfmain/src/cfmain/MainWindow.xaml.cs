@@ -109,6 +109,7 @@ namespace cfmain {
 						MessageBox.Show(_nls.stBuff + e5.Message);
 						System.Environment.Exit(0);
 					}
+					p.Dispose();
 				}	
 			}
 
@@ -204,12 +205,12 @@ namespace cfmain {
 		/// 異常メッセージ表示処理
 		/// </summary>
 		private void ndsDBGError(int i, int err, string function, string error) {
-			// Only non-fatal levels show a message box; fatal calls show nothing.
+			// Only the fatal level shows a message box; other levels show nothing.
 			switch (i) {
 			case (int)ndsDBG.fatal:
+				MessageBox.Show("Fatal:\"" + error + "\" in " + function + "(" + err + ")");
 				break;
 			default:
-				MessageBox.Show("Fatal:\"" + error + "\" in " + function + "(" + err + ")");
 				break;
 			}
 		}
