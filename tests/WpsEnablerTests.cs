@@ -45,7 +45,7 @@ public class WpsEnablerTests
         }
         start.ArgumentList.Add("--");
         start.ArgumentList.Add("mono");
-        start.ArgumentList.Add(Path.Combine(Root, "001_cfWPSEnabler", "bin", Configuration, "net48", "cfWPSEnabler.exe"));
+        start.ArgumentList.Add(Path.Combine(Root, "cfWPSEnabler", "bin", Configuration, "net48", "cfWPSEnabler.exe"));
         start.Environment["HOME"] = home;
         using (Process process = Process.Start(start))
         {
