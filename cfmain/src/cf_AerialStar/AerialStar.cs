@@ -21,7 +21,7 @@ namespace cf_AerialStar
         #region メンバ
 
         // 1周の角度数（360度 × 4、0.25度単位）
-        public const int ROTATE_3_CIRCLE_ANGLE = 360 * 4;
+        public const int ROTATE_CIRCLE_ANGLE = 360 * 4;
 
         // コントロール情報
         public static CONTROL_INFO ctrl = new CONTROL_INFO();

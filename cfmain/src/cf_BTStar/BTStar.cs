@@ -183,7 +183,7 @@ namespace cf_BTStar {
 				sdata.move_radius -= 16;
 				// 作成から半径が移動しきったかどうか
 				if (154 < sdata.move_radius) {
-					sdata.angle = sdata.angle % AerialStar.ROTATE_3_CIRCLE_ANGLE;
+					sdata.angle = sdata.angle % AerialStar.ROTATE_CIRCLE_ANGLE;
 					sdata.pos = calcMovingPos(sdata.move_radius, sdata.angle);
 					sarray.Add(sdata);
 				}
@@ -215,7 +215,7 @@ namespace cf_BTStar {
 			// 削除中のBTstarオブジェクト情報更新
 			for (int i = 0; i < AerialStar.bt.remove_array.Count; i++) {
 				BT_INFO sdata = (BT_INFO)(AerialStar.bt.remove_array[i]);
-				sdata.angle = sdata.angle % AerialStar.ROTATE_3_CIRCLE_ANGLE;
+				sdata.angle = sdata.angle % AerialStar.ROTATE_CIRCLE_ANGLE;
 				// Leaving stars move 16 outward per update and turn NORMAL_INVIS once outside the
 				// control. They stay in remove_array and in the returned list until the next
 				// analyzeDeviceInfo drops them.
@@ -285,12 +285,12 @@ namespace cf_BTStar {
 							// Backward steps can go below zero, and the wrap must happen before
 							// the table lookup below.
 							if (sdata.angle < 0) {
-								sdata.angle += AerialStar.ROTATE_3_CIRCLE_ANGLE;
+								sdata.angle += AerialStar.ROTATE_CIRCLE_ANGLE;
 							}
 						}
 						// Angles index pos_array and rad_array, so they are kept from 0 up to but
-						// not including ROTATE_3_CIRCLE_ANGLE.
-						sdata.angle %= AerialStar.ROTATE_3_CIRCLE_ANGLE;
+						// not including ROTATE_CIRCLE_ANGLE.
+						sdata.angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
 						sdata.pos.X = AerialStar.bt.pos_array[sdata.angle].X - 16;
 						sdata.pos.Y = AerialStar.bt.pos_array[sdata.angle].Y - 16;
 						AerialStar.bt.star_array[i] = sdata;
@@ -320,7 +320,7 @@ namespace cf_BTStar {
 			// The last entry, the newest star, keeps its angle, and each earlier one is placed an
 			// even share of the circle behind the next. With four entries each sits a quarter turn
 			// behind; integer division drops any remainder.
-			int setAngle = AerialStar.ROTATE_3_CIRCLE_ANGLE / count;
+			int setAngle = AerialStar.ROTATE_CIRCLE_ANGLE / count;
 			int calcAngle = ((BT_INFO)(AerialStar.bt.create_array[count - 1])).angle;
 
 			// 次の配置場所が次の間
@@ -328,7 +328,7 @@ namespace cf_BTStar {
 				star = (BT_INFO)(AerialStar.bt.create_array[i]);
 				star.angle = calcAngle - setAngle;
 				while (star.angle < 0) {
-					star.angle += AerialStar.ROTATE_3_CIRCLE_ANGLE;
+					star.angle += AerialStar.ROTATE_CIRCLE_ANGLE;
 				}
 				calcAngle -= setAngle;
 				AerialStar.bt.create_array[i] = star;
@@ -364,7 +364,7 @@ namespace cf_BTStar {
 			}
 
 			// 滞在中の配列のアニメーションように移動角度を計算する
-			int setAngle = AerialStar.ROTATE_3_CIRCLE_ANGLE / count;
+			int setAngle = AerialStar.ROTATE_CIRCLE_ANGLE / count;
 			int calcAngle = ((BT_INFO)(AerialStar.bt.star_array[count-1])).angle;
 
 			for (int i = count-2; 0 <= i; i--) {
@@ -373,7 +373,7 @@ namespace cf_BTStar {
 				// updateNormalStar turn the star backward. Stars with a zero move keep their
 				// status.
 				star.move_angle = calcAngle - setAngle - star.angle;
-				star.move_angle %= AerialStar.ROTATE_3_CIRCLE_ANGLE;
+				star.move_angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
 				if (star.move_angle != 0) {
 					star.status = BT_STAT.ROTATE_ANGLE;
 					star.count = 4;
@@ -400,10 +400,10 @@ namespace cf_BTStar {
 			if (0 < AerialStar.bt.star_array.Count) {
 				neAngle += ((BT_INFO)AerialStar.bt.star_array[0]).angle;
 			}
-			neAngle %= AerialStar.ROTATE_3_CIRCLE_ANGLE;
+			neAngle %= AerialStar.ROTATE_CIRCLE_ANGLE;
 
 			while (neAngle < 0) {
-				neAngle += AerialStar.ROTATE_3_CIRCLE_ANGLE;
+				neAngle += AerialStar.ROTATE_CIRCLE_ANGLE;
 			}
 			return neAngle;
 		}
