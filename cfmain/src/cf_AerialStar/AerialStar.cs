@@ -36,7 +36,7 @@ namespace cf_AerialStar
         public static int moving = 0;
 
         // ラジアン配列
-        public static double[] rad_array = new double[1440];
+        public static double[] rad_array = new double[ROTATE_CIRCLE_ANGLE];
 
         // Wifi設定取得用パラメータ
         public static CFWRP_WI_DeviceInfo pWiFiDeviceInfo = new CFWRP_WI_DeviceInfo();

@@ -180,7 +180,7 @@ namespace cf_AerialStar
             change_array  = new System.Collections.ArrayList();
 			// The first index is the ring (0 has radius 228) and the second is the angle in
 			// quarter degrees. Example: [r, 360] is 90 degrees.
-			pos_array     = new System.Windows.Point[5,1440];
+			pos_array     = new System.Windows.Point[5, AerialStar.ROTATE_CIRCLE_ANGLE];
 		}
 	}
 	
@@ -220,7 +220,7 @@ namespace cf_AerialStar
             remove_array = new System.Collections.ArrayList();
 			// A single ring with radius 154 set in AerialStar.Init. Index i is i / 4 degrees, the
 			// same as in the Wi-Fi table.
-			pos_array    = new System.Windows.Point[1440];
+			pos_array    = new System.Windows.Point[AerialStar.ROTATE_CIRCLE_ANGLE];
 		}
 	}
 	

@@ -240,7 +240,7 @@ namespace cf_WiFiStar
             star.level = level;
             star.angle -= 1;
             if(star.angle < 0)
-                star.angle += 360 * 4;
+                star.angle += AerialStar.ROTATE_CIRCLE_ANGLE;
             AerialStar.wifi.star_array[level - 1].Add(star);
             sortStarArray(level, star);
         }
@@ -328,13 +328,13 @@ namespace cf_WiFiStar
                 return;
             WIFI_INFO item = null;
             var angle = ((WIFI_INFO)AerialStar.wifi.create_array[count - 1]).angle;
-            var unit = (360 * 4) / count;
+            var unit = AerialStar.ROTATE_CIRCLE_ANGLE / count;
             for(int i = count - 2; i >= 0; i--)
             {
                 item = (WIFI_INFO)AerialStar.wifi.create_array[i];
                 item.angle = angle - unit;
                 while(item.angle < 0)
-                    item.angle += 360 * 4;
+                    item.angle += AerialStar.ROTATE_CIRCLE_ANGLE;
                 angle -= unit;
                 AerialStar.wifi.create_array[i] = item;
             }
@@ -351,7 +351,7 @@ namespace cf_WiFiStar
                 return;
             WIFI_INFO temp = null;
             // Integer division drops the remainder: 1440 / 7 = 205.
-            var unit = (360 * 4) / AerialStar.wifi.star_array[level - 1].Count;
+            var unit = AerialStar.ROTATE_CIRCLE_ANGLE / AerialStar.wifi.star_array[level - 1].Count;
             int angle = 0, i = 0, j = 0, num = 0;
             for(i = 0; i < AerialStar.wifi.star_array[level - 1].Count - 1; i++)
                 for(j = i + 1; j < AerialStar.wifi.star_array[level - 1].Count; j++)
@@ -377,7 +377,7 @@ namespace cf_WiFiStar
                     temp = (WIFI_INFO)AerialStar.wifi.star_array[level - 1][i];
                     // move_angle is the remaining signed offset in quarter degrees.
                     temp.move_angle = angle - unit - temp.angle;
-                    temp.move_angle %= 360 * 4;
+                    temp.move_angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
                     if(temp.move_angle != 0)
                     {
                         temp.status = STAR_STATUS.MOVE;
@@ -431,9 +431,9 @@ namespace cf_WiFiStar
             ret *= 4;
             if(AerialStar.wifi.star_array[level - 1].Count > 0)
                 ret += ((WIFI_INFO)AerialStar.wifi.star_array[level - 1][0]).angle;
-            ret %= 360 * 4;
+            ret %= AerialStar.ROTATE_CIRCLE_ANGLE;
             while(ret < 0)
-                ret += 360 * 4;
+                ret += AerialStar.ROTATE_CIRCLE_ANGLE;
             return ret;
         }
         /// <summary>
@@ -531,7 +531,7 @@ namespace cf_WiFiStar
             for(int i = 0; i < AerialStar.wifi.create_array.Count; i++)
             {
                 item = (WIFI_INFO)AerialStar.wifi.create_array[i];
-                item.angle %= 360 * 4;
+                item.angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
                 // Flying in moves 16 px per tick while more than 30 px outside the ring, then 2
                 // px. At or inside the ring radius the marker snaps to the pos_array point.
                 double unit = ((level_radius[item.level - 1] + 30) < item.move_radius) ? 16 : 2;
@@ -558,7 +558,7 @@ namespace cf_WiFiStar
             for(int i = 0; i < AerialStar.wifi.remove_array.Count; i++)
             {
                 item = (WIFI_INFO)AerialStar.wifi.remove_array[i];
-                item.angle %= 360 * 4;
+                item.angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
                 // Flying out moves 16 px per tick. Once outside the control's bounds the marker
                 // becomes UNREMOVE and stays in remove_array until removeAerialStar drops it.
                 item.move_radius += 16;
@@ -578,7 +578,7 @@ namespace cf_WiFiStar
                 item = (WIFI_INFO)AerialStar.wifi.change_array[i];
                 // A changing marker keeps orbiting one unit per tick while it moves between rings.
                 item.angle += 1;
-                item.angle %= 360 * 4;
+                item.angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
                 // A higher level means a smaller radius, so level < move_level moves inward. The
                 // step is 8 px while more than 30 px away, then 2 px. When the next step would
                 // reach or pass the ring, the marker snaps to it.
@@ -662,8 +662,8 @@ namespace cf_WiFiStar
                         }
                         // Wraps in both directions into 0 to 1439 before indexing pos_array.
                         while(item.angle < 0)
-                            item.angle += 360 * 4;
-                        item.angle %= 360 * 4;
+                            item.angle += AerialStar.ROTATE_CIRCLE_ANGLE;
+                        item.angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
 
                         item.pos.X = AerialStar.wifi.pos_array[item.level - 1, item.angle].X - 4;
                         item.pos.Y = AerialStar.wifi.pos_array[item.level - 1, item.angle].Y - 4;
@@ -698,7 +698,7 @@ namespace cf_WiFiStar
                     if(item.status == STAR_STATUS.NORMAL)
                     {
                         item.angle += 1;
-                        item.angle %= 360 * 4;
+                        item.angle %= AerialStar.ROTATE_CIRCLE_ANGLE;
                         item.pos.X = AerialStar.wifi.pos_array[i - 1, item.angle].X - 4;
                         item.pos.Y = AerialStar.wifi.pos_array[i - 1, item.angle].Y - 4;
                         result.Add(item);
