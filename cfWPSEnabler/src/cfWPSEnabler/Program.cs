@@ -73,7 +73,6 @@ namespace cfWPSEnabler
                     // Opens the key for writing and creates it if absent, so an empty table still
                     // leaves the key in place with no EnableWPS value written.
                     RegistryKey reg = Registry.CurrentUser.CreateSubKey(subkey);
-                    string systemPath = Environment.SystemDirectory;
                     bool found = false;
                     // Hashtable order is unspecified, so the stored value comes from the last
                     // entry visited. Example: entries VEN_8086 then VEN_168C write 0, then 1,

@@ -274,21 +274,21 @@ namespace cf_AerialStar
             // device values are not read.
             if (iReturnValue != 0)
             {
-                return (int)iReturnValue;
+                return iReturnValue;
             }
 
             //FnF8スイッチの取得
             iReturnValue = CFWRP_AR_GetFnF8Status(ctrl.FnF8);
             if (iReturnValue != 0)
             {
-                return (int)iReturnValue;
+                return iReturnValue;
             }
             
             // 現在のネットワークプロファイルを取得
             iReturnValue = CFWRP_NDS_GetCurrentProfile(ndsPF);
             if (iReturnValue != 0)
             {
-                return (int)iReturnValue;
+                return iReturnValue;
             }
 
             // Runs after the first profile call and before the memory read, so it sees what that
@@ -298,7 +298,7 @@ namespace cf_AerialStar
             iReturnValue = CFWRP_NDS_GetMemCurrentProfile(ndsPF);
             if (iReturnValue != 0)
             {
-                return (int)iReturnValue;
+                return iReturnValue;
             }
 
             // DEV_dwDeviceSize comes from the memory read. If it is 0 the loop is skipped and both
@@ -311,14 +311,14 @@ namespace cf_AerialStar
                 iReturnValue = CFWRP_NDS_GetCurrentProfileDevice(iIndex, ndsPF_DEV);
                 if (iReturnValue != 0)
                 {
-                    return (int)iReturnValue;
+                    return iReturnValue;
                 }
 
                 ndsPF_DEV.InitPF_DEV(0);
                 iReturnValue = CFWRP_NDS_GetMemCurrentProfileDevice(iIndex, ndsPF_DEV);
                 if (iReturnValue != 0)
                 {
-                    return (int)iReturnValue;
+                    return iReturnValue;
                 }
 
                 // When several devices match, the last one in the profile wins.

@@ -392,9 +392,6 @@ namespace cf_BTStar {
 			// 360/4 = 270 degrees, times 4 gives 1080 units, which is then offset by the first
 			// resting star's angle.
 			int neAngle = 360 - 360 / (count + 1);
-			// コントロール内の円半径数
-			double create_num = AerialStar.ctrl.width / 2;
-			int max_move_circle = (int)System.Math.Round((create_num - 154) / 16);
 
 			neAngle *= 4; // ポジションで4の倍数にしている。
 			if (0 < AerialStar.bt.star_array.Count) {
@@ -440,8 +437,7 @@ namespace cf_BTStar {
 		/// <returns>滞在中のBtStarオブジェクト。存在しない場合null</returns>
 		public Button searchMouseOverObj() {
 			// Only resting stars are hit-tested, and the first one under the mouse wins.
-			Button obj = new Button();
-			obj = null;
+			Button obj = null;
 			for (int i = 0; i < AerialStar.bt.star_array.Count; i++) {
 				if (((BT_INFO)AerialStar.bt.star_array[i]).obj.IsMouseOver) {
 					obj = ((BT_INFO)AerialStar.bt.star_array[i]).obj;

@@ -420,8 +420,6 @@ namespace cf_WiFiStar
             int count = AerialStar.wifi.star_array[level - 1].Count;	// add 1 in this level
             var ret = 360 - (360 / (count + 1));					// oblique position where is most far from source
 
-            double center = AerialStar.ctrl.width / 2.0;
-            int range = (int)Math.Round((center - level_radius[level - 1]) / 16.0);
             for(int i = 0; i < AerialStar.wifi.create_array.Count; i++)
                 if(((WIFI_INFO)AerialStar.wifi.create_array[i]).level == level)
                     count++;
@@ -461,8 +459,7 @@ namespace cf_WiFiStar
         public Button searchMouseOverObj()
         {
             var star_array = getAllStarArray();
-            var ret = new Button();
-            ret = null;
+            Button ret = null;
             for(int i = 0; i < star_array.Count; i++)
             {
                 if(((WIFI_INFO)star_array[i]).obj.IsMouseOver)
